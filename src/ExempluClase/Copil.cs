@@ -26,9 +26,9 @@ namespace ExempluClase
 
         public static void adaug_copil (Copil c)
         {
-            copii[nr_copii++] = c;
             if (nr_copii == nr_max)
                 throw new Exception("Prea multi copii");
+            copii[nr_copii++] = c;
         }
 
         public virtual void se_joaca()

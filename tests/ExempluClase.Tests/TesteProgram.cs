@@ -45,5 +45,15 @@ namespace ExempluClase.Tests
             Assert.Contains(linii("Sunt 3 copii:"), iesire);
             Assert.EndsWith(linii("Numele copiilor sunt  CEA NASTRUSNICA,  si "), iesire);
         }
+
+        [Fact]
+        public void al_zecelea_copil_incape_iar_al_unsprezecelea_nu()
+        {
+            while (Copil.nr_copii < Copil.nr_max)
+                Copil.adaug_copil(new Copil("copil"));
+            var e = Assert.Throws<Exception>(() => Copil.adaug_copil(new Copil("in plus")));
+            Assert.Equal("Prea multi copii", e.Message);
+            Assert.Equal(Copil.nr_max, Copil.nr_copii);
+        }
     }
 }
